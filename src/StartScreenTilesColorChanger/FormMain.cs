@@ -233,9 +233,10 @@ namespace StartScreenTilesColorChanger
         }
         private void FormMain_DragEnter(object sender, DragEventArgs e)
         {
-            // Link is the only effect offered; any other drag data leaves the effect at None and
+            // Link is offered where the source allows it, as Explorer does; a source that allows
+            // only Copy (Mono on X11) gets Copy. Any other drag data leaves the effect at None and
             // the drop is refused.
-            if (e.Data.GetDataPresent(DataFormats.FileDrop, true)) e.Effect = DragDropEffects.Link;
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, true)) e.Effect = (e.AllowedEffect & DragDropEffects.Link) != 0 ? DragDropEffects.Link : DragDropEffects.Copy;
         }
         private void FormMain_DragDrop(object sender, DragEventArgs e)
         {
