@@ -50,7 +50,8 @@ namespace IconTools
         }
 
         /// <summary>
-        /// The RT_ICON image that iconInfo names, as a Bitmap with its transparency.
+        /// The RT_ICON image that iconInfo names, as a Bitmap with its transparency, or null when
+        /// the file has no such image.
         /// </summary>
         public static Bitmap GetIcon(IconInfo iconInfo)
         {
@@ -58,6 +59,8 @@ namespace IconTools
             using (var reader = new BinaryReader(File.OpenRead(iconInfo.IconFile)))
             {
                 var resource = FindResources(reader, RT_ICON).Find(r => r[0] == int.Parse(iconInfo.IconId));
+                // A group may list an image that the file lacks; the caller then draws none
+                if (resource == null) return null;
                 reader.BaseStream.Position = resource[1];
                 data = reader.ReadBytes(resource[2]);
             }
