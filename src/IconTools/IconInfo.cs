@@ -75,7 +75,7 @@ namespace IconTools
         /// <returns></returns>
         public override string ToString()
         {
-            return Height.ToString() + 'x' + Width.ToString();
+            return Width.ToString() + 'x' + Height.ToString();
         }
 
         /// <summary>

@@ -141,8 +141,8 @@ namespace StartScreenTilesColorChanger
             psi.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
             try
             {
-                var proc = System.Diagnostics.Process.Start(psi);
-                proc.WaitForExit();
+                using (var proc = System.Diagnostics.Process.Start(psi))
+                    proc.WaitForExit();
                 // The manifest may have been removed, so restore is enabled again only if the file
                 // still exists.
                 btRestoreDefault.Enabled = File.Exists(VisualStylesFilename);
@@ -165,8 +165,8 @@ namespace StartScreenTilesColorChanger
             psi.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
             try
             {
-                var proc = System.Diagnostics.Process.Start(psi);
-                proc.WaitForExit();
+                using (var proc = System.Diagnostics.Process.Start(psi))
+                    proc.WaitForExit();
                 btRestoreDefault.Enabled = File.Exists(VisualStylesFilename);
             }
             catch
@@ -255,10 +255,10 @@ namespace StartScreenTilesColorChanger
             var clrLight = ControlPaint.Light(clrBackground, 0.4f);
             // The outer 120x120 square uses a reversed, lighter gradient, which leaves a 1-pixel
             // border around the inner fill.
-            var b1 = new LinearGradientBrush(new Point(140, 140), new Point(0, 0), ControlPaint.Light(clrBackground, 0.6f), ControlPaint.Light(clrLight, 0.6f));
-            e.Graphics.FillRectangle(b1, 0, 0, 120, 120);
-            var b2 = new LinearGradientBrush(new Point(0, 0), new Point(140, 140), clrBackground, clrLight);
-            e.Graphics.FillRectangle(b2, 1, 1, 118, 118);
+            using (var b1 = new LinearGradientBrush(new Point(140, 140), new Point(0, 0), ControlPaint.Light(clrBackground, 0.6f), ControlPaint.Light(clrLight, 0.6f)))
+                e.Graphics.FillRectangle(b1, 0, 0, 120, 120);
+            using (var b2 = new LinearGradientBrush(new Point(0, 0), new Point(140, 140), clrBackground, clrLight))
+                e.Graphics.FillRectangle(b2, 1, 1, 118, 118);
 
             var name = shortcutFilename == "" ? "Название" : Path.GetFileNameWithoutExtension(shortcutFilename);
             var size = e.Graphics.MeasureString(name, SystemFonts.MessageBoxFont).ToSize();
@@ -267,7 +267,8 @@ namespace StartScreenTilesColorChanger
             {
                 // The caption box is 88 px wide, starting at x=16, with its bottom at y=112, and
                 // cuts off long names with an ellipsis.
-                e.Graphics.DrawString(name, SystemFonts.MessageBoxFont, rbLight.Checked ? Brushes.White : Brushes.Black, new Rectangle(16, 112 - size.Height, 88, size.Height), new StringFormat { Trimming = StringTrimming.EllipsisCharacter });
+                using (var format = new StringFormat { Trimming = StringTrimming.EllipsisCharacter })
+                    e.Graphics.DrawString(name, SystemFonts.MessageBoxFont, rbLight.Checked ? Brushes.White : Brushes.Black, new Rectangle(16, 112 - size.Height, 88, size.Height), format);
             }
 
             // Выводим иконку
@@ -309,10 +310,10 @@ namespace StartScreenTilesColorChanger
                 }
                 if (icon != null)
                 {
-                    var bmp = IconTools.Icons.GetIcon(icon);
                     // Centred above the caption area, e.g. a 48-px icon with 13-px text:
                     // (120-48-13-8)/2 = 25.
-                    if (bmp != null) e.Graphics.DrawImage(bmp, (120 - bmp.Width) / 2, (120 - bmp.Height - size.Height - 8) / 2);
+                    using (var bmp = IconTools.Icons.GetIcon(icon))
+                        if (bmp != null) e.Graphics.DrawImage(bmp, (120 - bmp.Width) / 2, (120 - bmp.Height - size.Height - 8) / 2);
                 }
             }
         }
