@@ -180,10 +180,10 @@ namespace StartScreenTilesColorChanger
         /// </summary>
         private string HtmlColor(Color c)
         {
-            string hl = Convert.ToString(c.R, 16);
+            string hr = Convert.ToString(c.R, 16);
             string hg = Convert.ToString(c.G, 16);
             string hb = Convert.ToString(c.B, 16);
-            return "#" + ((hl.Length == 1) ? "0" : "") + hl + ((hg.Length == 1) ? "0" : "") + hg + ((hb.Length == 1) ? "0" : "") + hb;
+            return "#" + ((hr.Length == 1) ? "0" : "") + hr + ((hg.Length == 1) ? "0" : "") + hg + ((hb.Length == 1) ? "0" : "") + hb;
         }
         private void btBackground_Click(object sender, EventArgs e)
         {
