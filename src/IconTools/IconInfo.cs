@@ -17,11 +17,11 @@ namespace IconTools
     /// </summary>
     public class IconInfo : IComparable
     {
+        string iconFile;
         /// <summary>
         /// The 256-px size uses 0 in the icon directory, so a 0 passed to Width or Height is stored
         /// as 256.
         /// </summary>
-        string iconFile;
         private int width = 0;
         private int height = 0;
         string iconId;
